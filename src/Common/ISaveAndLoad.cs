@@ -1,0 +1,13 @@
+namespace Common
+{
+    /// <summary>
+    /// Platform text-file storage. Callers treat null or whitespace from LoadText as no data.
+    /// </summary>
+    public interface ISaveAndLoad
+    {
+        void SaveText(string filename, string text);
+        string LoadText(string filename);
+
+        string NewId();
+    }
+}

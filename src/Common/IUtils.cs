@@ -1,0 +1,12 @@
+namespace Common
+{
+    /// <summary>
+    /// Platform helpers, obtained in shared code through DependencyService.Get.
+    /// </summary>
+    public interface IUtils
+    {
+        void CopyProperties(object dst, object src);
+
+        string DecodeUrl(string data);
+    }
+}

@@ -1,0 +1,33 @@
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace Common
+{
+    public static class MessageBox
+    {
+        /// <summary>
+        /// The alert task is dropped, so the caller continues before the user answers.
+        /// </summary>
+        public static void Show(string message)
+        {
+            ShowAsync ("Information", message, "OK", null);
+        }
+
+        public static Task ShowAsync (string message)
+        {
+            return ShowAsync ("Information", message, "OK", null);
+        }
+
+        public static void Show(string title, string message, string accept, string cancel = "")
+        {
+            ShowAsync (title, message, accept, cancel);
+        }
+
+        public static Task ShowAsync (string title, string message, string accept, string cancel = "")
+        {
+            // A new ContentPage is used only to reach DisplayAlert.
+            var page = new ContentPage ();
+            return page.DisplayAlert (title, message, accept, cancel);
+        }
+    }
+}

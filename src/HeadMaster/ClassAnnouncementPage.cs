@@ -1,0 +1,9 @@
+namespace HeadMaster
+{
+    public class ClassAnnouncementPage
+    {
+        public ClassAnnouncementPage()
+        {
+        }
+    }
+}

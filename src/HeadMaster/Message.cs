@@ -1,0 +1,34 @@
+using System;
+using Xamarin.Forms;
+
+namespace HeadMaster
+{
+	public class Message
+	{
+		private string msg;
+
+		public Message(string message)
+		{
+			msg = message;
+		}
+
+		public void Send(){
+			MessagingCenter.Send (this, msg);
+		}
+
+		/// <summary>
+		/// The handler is registered against this Message, not source, so Unsubscribe must be
+		/// passed the same Message.
+		/// </summary>
+		public void Subscribe(Object source, Action callback){
+			MessagingCenter.Subscribe<Message>(this, msg, i =>
+				{
+					callback();
+				}, this);  
+		}
+
+		public void Unsubscribe(Object subscriber){
+			MessagingCenter.Unsubscribe<Message> (subscriber, msg);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace HeadMaster
+{
+    public class SchoolAnnouncementPage
+    {
+        public SchoolAnnouncementPage()
+        {
+        }
+    }
+}
