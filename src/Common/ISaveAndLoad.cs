@@ -3,7 +3,7 @@ namespace Common
     /// <summary>
     /// Platform text-file storage. Callers treat null or whitespace from LoadText as no data.
     /// </summary>
-    public interface ISaveAndLoad
+    public partial interface ISaveAndLoad
     {
         void SaveText(string filename, string text);
         string LoadText(string filename);

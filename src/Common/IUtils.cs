@@ -3,7 +3,7 @@ namespace Common
     /// <summary>
     /// Platform helpers, obtained in shared code through DependencyService.Get.
     /// </summary>
-    public interface IUtils
+    public partial interface IUtils
     {
         void CopyProperties(object dst, object src);
 

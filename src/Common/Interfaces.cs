@@ -27,18 +27,15 @@ namespace Common
         void Fatal(string message);
     }
 
-    public interface ISaveAndLoad
+    public partial interface ISaveAndLoad
     {
-        void SaveText(string filename, string text);
-        string LoadText(string filename);
     }
 
-    public interface IUtils {
+    public partial interface IUtils {
         /// <summary>
         /// Variadic so callers can pass any number of candidate strings in priority order.
         /// </summary>
         string Coalesce(params string[] strings);
-        void CopyProperties(object dst, object src);
     }
 }
 

@@ -25,8 +25,10 @@ namespace Common
 
         public static Task ShowAsync (string title, string message, string accept, string cancel = "")
         {
-            // A new ContentPage is used only to reach DisplayAlert.
-            var page = new ContentPage ();
+            // The page on screen shows the alert; a blank cancel gives a one-button alert.
+            var page = Application.Current.MainPage;
+            if (string.IsNullOrEmpty (cancel))
+                return page.DisplayAlert (title, message, accept);
             return page.DisplayAlert (title, message, accept, cancel);
         }
     }

@@ -6,15 +6,6 @@ using Common;
 
 namespace HeadMaster.Views
 {
-    public enum ModelKind
-    {
-        Unknown = 0,
-        LessonPlan,
-        Assignment,
-        Event,
-        Announcement
-    }
-
     /// <summary>
     /// Builds a page for a view model object based on its type. Only LessonPlanViewModel maps to a
     /// kind, so every other type gets the placeholder layout.

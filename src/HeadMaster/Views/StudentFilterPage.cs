@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using ListExtensions;
 using HeadMaster.ViewModels;
 using Common;
 using HeadMaster.DataAccess;
