@@ -88,6 +88,9 @@ namespace HeadMaster.Views
 
             string url = Config.GetHeadMasterBillingUri(nonce);
 
+            // Recorded before leaving the app, so Billing shows Payment Pending until new data.
+            new Payment { LastPaymentDate = DateTime.UtcNow }.Save();
+
             // A message is sent before leaving the app, and which one depends on the platform.
             if (Device.RuntimePlatform == Device.Android)
             {

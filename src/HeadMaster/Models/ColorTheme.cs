@@ -1,0 +1,6 @@
+namespace HeadMaster.Models
+{
+	public class ColorTheme : DataModel
+	{
+	}
+}
