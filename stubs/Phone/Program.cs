@@ -1,7 +1,6 @@
-// Stand-in for the phone head: starts the app on the stand-in platform.
+// Stand-in for the phone head: starts the app on the stand-in platform, shows its screens as
+// text and takes typed commands from standard input.
 using System;
-using HeadMaster;
-using Xamarin.Forms;
 
 namespace Phone
 {
@@ -10,11 +9,25 @@ namespace Phone
         public static void Main(string[] args)
         {
             PhonePlatform.Init(Array.IndexOf(args, "--ios") >= 0);
-            PhonePlatform.Ui.Invoke(() =>
+            var screen = new Screen();
+            screen.Start();
+
+            string line;
+            while ((line = Console.ReadLine()) != null)
             {
-                App.Init(typeof(App).Assembly);
-                new Application { MainPage = App.MainPage };
-            });
+                if (string.IsNullOrWhiteSpace(line))
+                    continue;
+                if (line.Trim() == "quit")
+                    break;
+                try
+                {
+                    screen.Run(line);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("? " + (e.InnerException ?? e).Message);
+                }
+            }
         }
     }
 }
