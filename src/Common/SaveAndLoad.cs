@@ -12,7 +12,7 @@ namespace Common
     {
         private string GetPath(string filename)
         {
-            var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "HeadMaster");
+            var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "HeadMaster");
             Directory.CreateDirectory(folder);
             return Path.Combine(folder, filename);
         }
