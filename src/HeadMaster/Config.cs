@@ -27,6 +27,11 @@ namespace HeadMaster
 
         public static string GetApiRootUri()
         {
+            // HEADMASTER_API_ROOT, when set, points the app at another API, e.g. one on this machine.
+            var apiRoot = System.Environment.GetEnvironmentVariable("HEADMASTER_API_ROOT");
+            if (!string.IsNullOrWhiteSpace(apiRoot))
+                return apiRoot;
+
             var settings = Common.Resolver.Resolve<SettingsService>();
 
             if (settings.Server.ToLower().Equals("production"))
