@@ -2,6 +2,7 @@
 // SynchronizationContext that brings awaits back to it.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
@@ -19,6 +20,7 @@ namespace Phone
         {
             thread = new Thread(Loop) { IsBackground = true, Name = "UI" };
             thread.Start();
+            DiagnosticListener.AllListeners.Subscribe(new NetworkWatch());
         }
 
         public bool IsCurrent => Thread.CurrentThread == thread;
@@ -53,16 +55,45 @@ namespace Phone
 
         public void Invoke(Action a) => Invoke(() => { a(); return 0; });
 
-        /// <summary>Waits until no queued work has arrived for quiet, or for limit at the most.</summary>
+        /// <summary>
+        /// Waits until no request is on the network and no queued work has arrived for quiet, or
+        /// for limit at the most.
+        /// </summary>
         public void Settle(TimeSpan quiet, TimeSpan limit)
         {
             var total = Stopwatch.StartNew();
             while (total.Elapsed < limit)
             {
-                if (queue.Count == 0 && Volatile.Read(ref running) == 0 && idle.Elapsed >= quiet)
+                if (Volatile.Read(ref NetworkWatch.InFlight) > 0)
+                    idle.Restart();
+                else if (queue.Count == 0 && Volatile.Read(ref running) == 0 && idle.Elapsed >= quiet)
                     return;
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>Counts HttpClient requests that have not been answered yet.</summary>
+        sealed class NetworkWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            public static int InFlight;
+
+            public void OnNext(DiagnosticListener listener)
+            {
+                if (listener.Name == "HttpHandlerDiagnosticListener")
+                    listener.Subscribe(this);
+            }
+
+            public void OnNext(KeyValuePair<string, object> e)
+            {
+                if (e.Key == "System.Net.Http.Request")
+                    Interlocked.Increment(ref InFlight);
+                else if (e.Key == "System.Net.Http.Response")
+                    Interlocked.Decrement(ref InFlight);
+            }
+
+            public void OnCompleted() { }
+
+            public void OnError(Exception error) { }
         }
     }
 }
