@@ -27,6 +27,9 @@ namespace HeadMaster.Tests
         {
             var folder = Path.Combine(Path.GetTempPath(), "headmaster-tests-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            // The portal and the app share this process's thread pool; a starved pool would hold
+            // replies back past the screen's quiet time.
+            System.Threading.ThreadPool.SetMinThreads(16, 16);
         }
 
         public static void Start()

@@ -11,7 +11,7 @@ namespace HeadMaster.Tests
     /// </summary>
     public class TestPhone
     {
-        readonly Screen screen = new Screen { Quiet = TimeSpan.FromMilliseconds(300) };
+        readonly Screen screen = new Screen { Quiet = TimeSpan.FromMilliseconds(400) };
         int logStart;
 
         public string Text { get; private set; }
