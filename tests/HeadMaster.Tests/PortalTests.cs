@@ -69,6 +69,18 @@ namespace HeadMaster.Tests
         }
 
         [Fact]
+        public void AFailedDownloadSaysSoAndAsksForSignInAgain()
+        {
+            using var portal = new TestPortal();
+            System.IO.File.Delete(System.IO.Path.Combine(portal.Folder, "data", "prep.json"));
+            var phone = SignedIn(portal);
+
+            Assert.Contains("ALERT Information: Unable to download the school's data. Please sign in again. [OK]", phone.Events("ALERT"));
+            Assert.StartsWith("== Sign In ==", phone.Text);
+            Assert.False(TestApp.Data.HasData);
+        }
+
+        [Fact]
         public void RefreshKeepsUnchangedDataAndShowsANewUpload()
         {
             using var portal = new TestPortal();
