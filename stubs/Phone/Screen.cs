@@ -16,7 +16,6 @@ namespace Phone
         class Target
         {
             public string Text;
-            public object Element;
             public Action<string> Act;
         }
 
@@ -27,7 +26,7 @@ namespace Phone
         /// <summary>How long the UI thread must stay idle before the screen is printed.</summary>
         public TimeSpan Quiet { get; set; } = TimeSpan.FromSeconds(1);
 
-        public TimeSpan Limit { get; set; } = TimeSpan.FromSeconds(30);
+        static readonly TimeSpan Limit = TimeSpan.FromSeconds(30);
 
         /// <summary>The page the user sees: the top modal, else the main page, down to its leaf.</summary>
         public static Page Current
@@ -187,7 +186,7 @@ namespace Phone
             var page = Current;
             Line("== " + page.Title + " ==");
             foreach (var item in page.ToolbarItems)
-                Add(Name(item.Text, item.IconImageSource), item, _ => ((IMenuItemController)item).Activate());
+                Add(Name(item.Text, item.IconImageSource), _ => ((IMenuItemController)item).Activate());
             if (page is ContentPage content)
                 View(content.Content);
             return text.ToString().TrimEnd();
@@ -199,9 +198,9 @@ namespace Phone
                 text.AppendLine(line);
         }
 
-        void Add(string name, object element, Action<string> act)
+        void Add(string name, Action<string> act)
         {
-            targets.Add(new Target { Text = name ?? "", Element = element, Act = act });
+            targets.Add(new Target { Text = name ?? "", Act = act });
             Line(string.Format("[{0}] {1}", targets.Count, name));
         }
 
@@ -223,23 +222,23 @@ namespace Phone
                 case Label label:
                     var tap = label.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
                     if (tap != null && !string.IsNullOrEmpty(label.Text))
-                        Add(label.Text, label, _ => tap.Command?.Execute(tap.CommandParameter));
+                        Add(label.Text, _ => tap.Command?.Execute(tap.CommandParameter));
                     else
                         Line(label.Text);
                     break;
                 case Entry entry:
                     var shownText = string.IsNullOrEmpty(entry.Text) ? entry.Placeholder
                         : entry.IsPassword ? new string('*', entry.Text.Length) : entry.Text;
-                    Add(shownText + (entry.IsEnabled ? "" : " (disabled)"), entry, value => entry.Text = value);
+                    Add(shownText + (entry.IsEnabled ? "" : " (disabled)"), value => entry.Text = value);
                     break;
                 case Button button:
-                    Add(button.Text + (button.IsEnabled ? "" : " (disabled)"), button, _ => ((IButtonController)button).SendClicked());
+                    Add(button.Text + (button.IsEnabled ? "" : " (disabled)"), _ => ((IButtonController)button).SendClicked());
                     break;
                 case Switch toggle:
-                    Add((before != null ? before.Text + ": " : "") + (toggle.IsToggled ? "on" : "off"), toggle, _ => toggle.IsToggled = !toggle.IsToggled);
+                    Add((before != null ? before.Text + ": " : "") + (toggle.IsToggled ? "on" : "off"), _ => toggle.IsToggled = !toggle.IsToggled);
                     break;
                 case Picker picker:
-                    Add(string.Format("{0} ({1})", picker.Title?.Trim(), string.Join(" | ", picker.Items)), picker,
+                    Add(string.Format("{0} ({1})", picker.Title?.Trim(), string.Join(" | ", picker.Items)),
                         value => picker.SelectedIndex = picker.Items.IndexOf(picker.Items.First(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase))));
                     break;
                 case ActivityIndicator indicator:
@@ -325,7 +324,7 @@ namespace Phone
 
         void Row(ListView list, int group, int row, Cell cell)
         {
-            Add(CellText(cell), cell, _ =>
+            Add(CellText(cell), _ =>
             {
                 if (group < 0)
                     list.NotifyRowTapped(row, cell);
@@ -348,10 +347,10 @@ namespace Phone
                     if (tappable != null)
                     {
                         var tap = tappable.GestureRecognizers.OfType<TapGestureRecognizer>().First();
-                        Add(CellText(cell), tappable, _ => tap.Command?.Execute(tap.CommandParameter));
+                        Add(CellText(cell), _ => tap.Command?.Execute(tap.CommandParameter));
                     }
                     else
-                        Add(CellText(cell), cell, _ => ((ITableViewController)table).Model.RowSelected(cell));
+                        Add(CellText(cell), _ => ((ITableViewController)table).Model.RowSelected(cell));
                 }
             }
         }
