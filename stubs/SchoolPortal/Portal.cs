@@ -36,7 +36,7 @@ namespace SchoolPortal
     {
         public static void Main(string[] args)
         {
-            Build(args, AppContext.BaseDirectory).Run();
+            Build(args, Directory.GetCurrentDirectory()).Run();
         }
 
         /// <summary>
