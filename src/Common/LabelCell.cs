@@ -106,11 +106,12 @@ namespace Common
             if (string.IsNullOrEmpty (sender.Text))
                 return;
 
-            // Opens only text containing HTTP in any case and no space. System.Uri throws
-            // UriFormatException when the text is not a valid absolute URI.
-            if (sender.Text.ToUpper().Contains ("HTTP") && !sender.Text.ToUpper().Contains (" "))
+            // Opens only text containing HTTP in any case and no space that is a valid absolute
+            // URI.
+            System.Uri uri;
+            if (sender.Text.ToUpper().Contains ("HTTP") && !sender.Text.ToUpper().Contains (" ") && System.Uri.TryCreate (sender.Text, System.UriKind.Absolute, out uri))
             {
-                Device.OpenUri(new System.Uri (sender.Text));
+                Device.OpenUri(uri);
             }
         }
 

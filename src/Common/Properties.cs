@@ -21,9 +21,9 @@ namespace Common
             foreach (var info in _parent.GetType().GetRuntimeProperties()) {
                 var property = new Property();
                 property.Name = info.Name;
-                // Add throws on a repeated name, e.g. a property hidden with new in a derived
-                // type.
-                _properties.Add(property.Name, property);
+                // A repeated name, e.g. a property hidden with new in a derived type, is indexed
+                // once.
+                _properties[property.Name] = property;
             }
         }
 
