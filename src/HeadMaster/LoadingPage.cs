@@ -18,7 +18,8 @@ namespace HeadMaster
                 {
                     new ActivityIndicator {
                         Color = ExColor.DarkBlue.ToFormsColor(),
-                        IsEnabled = true
+                        IsEnabled = true,
+                        IsRunning = true
                     }
                 }
             };

@@ -17,11 +17,10 @@ namespace HeadMaster
 		}
 
 		/// <summary>
-		/// The handler is registered against this Message, not source, so Unsubscribe must be
-		/// passed the same Message.
+		/// The handler is registered against source, so Unsubscribe is passed the same source.
 		/// </summary>
 		public void Subscribe(Object source, Action callback){
-			MessagingCenter.Subscribe<Message>(this, msg, i =>
+			MessagingCenter.Subscribe<Message>(source, msg, i =>
 				{
 					callback();
 				}, this);  

@@ -50,6 +50,13 @@ namespace HeadMaster.Tests
             Assert.StartsWith("== Sign In ==", form);
             Assert.DoesNotContain("(disabled)", form);
             Assert.StartsWith("== Emily Carver ==", phone.Run("type 2 apple42", "tap Sign In"));
+
+            // A server without the API answers 404 with no body: its reason phrase is the message.
+            phone = SignInScreen(true);
+            System.Environment.SetEnvironmentVariable("HEADMASTER_API_ROOT", System.Environment.GetEnvironmentVariable("HEADMASTER_API_ROOT") + "/none");
+            form = phone.Run("type Enter Username parent1", "type Enter Password apple42", "tap Sign In");
+            Assert.Contains("ALERT Information: Not Found [OK]", phone.Events("ALERT"));
+            Assert.DoesNotContain("(disabled)", form);
         }
 
         [Fact]

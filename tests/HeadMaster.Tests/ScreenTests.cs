@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Common;
 using HeadMaster.Models;
@@ -28,7 +29,8 @@ namespace HeadMaster.Tests
 
             Assert.StartsWith("== Sign In ==", phone.Text);
             var root = PhonePlatform.Ui.Invoke(() => (RootPage)Application.Current.MainPage);
-            Assert.IsType<LoadingPage>(((NavigationPage)root.Detail).CurrentPage);
+            var loading = Assert.IsType<LoadingPage>(((NavigationPage)root.Detail).CurrentPage);
+            Assert.True(((ActivityIndicator)((StackLayout)loading.Content).Children[0]).IsRunning);
         }
 
         [Fact]
@@ -84,6 +86,19 @@ namespace HeadMaster.Tests
 
             Assert.Contains("6th Math | 77", phone.Run("menu", "tap Academics"));
             Assert.Equal(2, TestApp.Students.SelectedStudentID);
+
+            // A second tap, or a cleared selection, while the picker closes leaves the first pick.
+            phone.Run("tap (user.png)");
+            PhonePlatform.Ui.Invoke(() =>
+            {
+                var list = ((PickStudentView)Screen.Current).ListView;
+                var students = list.ItemsSource.Cast<Student>().ToList();
+                list.SelectedItem = students.Single(i => i.StudentID == 1);
+                list.SelectedItem = students.Single(i => i.StudentID == 2);
+                list.SelectedItem = null;
+            });
+            Assert.Contains("8th Math | 91", phone.Run("show"));
+            Assert.Equal(1, TestApp.Students.SelectedStudentID);
         }
 
         [Fact]
@@ -102,6 +117,7 @@ namespace HeadMaster.Tests
 
             Assert.Contains("No Information to Display", phone.Run("back", "tap (user.png)", "tap Bob"));
             Assert.Contains("== Bob Lee ==", phone.Run("tap No Information"));
+            Assert.Empty(PhonePlatform.Ui.Invoke(() => new AttendanceDetailPage(2)).ViewModel.Items);
         }
 
         [Fact]
@@ -116,6 +132,18 @@ namespace HeadMaster.Tests
 
             new Payment { LastPaymentDate = System.DateTime.UtcNow }.Save();
             Assert.Contains("Payment Pending", phone.Run("menu", "tap Billing"));
+
+            // The server's balances use a dot, whatever the phone's culture.
+            var culture = PhonePlatform.Ui.Invoke(() => CultureInfo.CurrentCulture);
+            PhonePlatform.Ui.Invoke(() => CultureInfo.CurrentCulture = new CultureInfo("de-DE"));
+            try
+            {
+                Assert.Contains("12,50", phone.Run("menu", "tap Billing"));
+            }
+            finally
+            {
+                PhonePlatform.Ui.Invoke(() => CultureInfo.CurrentCulture = culture);
+            }
         }
 
         [Fact]
@@ -163,6 +191,12 @@ namespace HeadMaster.Tests
             var phone = SignedIn();
             phone.Run("tap Open House", "tap url", "tap email", "tap phone");
             Assert.Equal(new[] { "OPEN http://school.example/open", "OPEN mailto:office@school.example", "OPEN tel:5551234" }, phone.Events("OPEN"));
+
+            var sample = TestApp.Sample();
+            sample.Events[0].URL = "http//school.example/open";
+            phone = SignedIn(sample);
+            phone.Run("tap Open House", "tap url");
+            Assert.Empty(phone.Events("OPEN"));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Common;
 using HeadMaster.ViewModels;
 using Phone;
@@ -58,6 +60,42 @@ namespace HeadMaster.Tests
 
             menu.ShowBilling = true;
             Assert.Equal(new[] { "Feed", "Events", "Homework", "Academics", "Attendance", "Billing", "Account" }, captions());
+        }
+
+        class SlowList : BaseListViewModel
+        {
+            public readonly ManualResetEventSlim Loaded = new ManualResetEventSlim();
+
+            protected override List<ListItemViewModel> LoadItems()
+            {
+                Loaded.Wait(TimeSpan.FromSeconds(5));
+                return new List<ListItemViewModel> { new ListItemViewModel { Key = "1" } };
+            }
+        }
+
+        [Fact]
+        public void ListLoadReturnsWhileItsItemsLoad()
+        {
+            TestApp.Seed(TestApp.Sample(), 1);
+            var list = new SlowList();
+
+            var load = list.ExecuteLoadItemsCommand();
+            Assert.False(load.IsCompleted);
+            list.Loaded.Set();
+            load.Wait();
+            Assert.Equal("1", list.Items.Single().Key);
+        }
+
+        [Fact]
+        public void AMessageSubscriberCanUnsubscribe()
+        {
+            var calls = 0;
+            var screen = new object();
+            Messages.DataDidUpdate.Subscribe(screen, () => calls++);
+            Messages.DataDidUpdate.Send();
+            Messages.DataDidUpdate.Unsubscribe(screen);
+            Messages.DataDidUpdate.Send();
+            Assert.Equal(1, calls);
         }
 
         [Fact]

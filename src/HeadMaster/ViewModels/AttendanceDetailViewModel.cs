@@ -47,9 +47,9 @@ namespace HeadMaster.ViewModels
 			{
 				IsBusy = true;
 				var Markings = MarkingGroup.List(studentID, classID);
-				// Title comes from the first marking of the first group, so an empty result throws
-				// here before Items is cleared.
-				this.Title = Markings[0].Markings[0].ClassName;
+				// Title comes from the first marking of the first group; an empty result keeps it.
+				if (Markings.Count > 0)
+					this.Title = Markings[0].Markings[0].ClassName;
 				Items.Clear();
 				foreach (var item in Markings)
 				{

@@ -67,12 +67,12 @@ namespace HeadMaster.ViewModels
 			try
 			{
 				Items.Clear();
-				// LoadItems runs on a worker, but Wait blocks the calling thread until it is done.
+				// LoadItems runs on a worker, and the calling thread is free until it is done.
 				var loadItemsTask = new Task<List<ListItemViewModel>>(() => { return LoadItems(); });
 				loadItemsTask.Start();
-				loadItemsTask.Wait();
+				await loadItemsTask;
 
-				// Result is read only after Wait, so the list is complete here.
+				// Result is read only after the await, so the list is complete here.
 				foreach (var item in loadItemsTask.Result)
 					Items.Add(item);
 

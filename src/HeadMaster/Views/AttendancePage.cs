@@ -72,14 +72,18 @@ namespace HeadMaster.Views
 		}
 
 		/// <summary>
-		/// Refresh runs first, then a reload; the HUD stays up until both finish, and an exception
-		/// would leave it shown.
+		/// Refresh runs first, then a reload; any failure is shown in an alert, and the HUD is
+		/// dismissed either way.
 		/// </summary>
 		private async void OnRefreshTapped(object sender)
 		{
 			Common.HUD.Show ("");
-			await ViewModel.Refresh();
-			await ViewModel.ExecuteLoadItemsCommand();
+			try {
+				await ViewModel.Refresh();
+				await ViewModel.ExecuteLoadItemsCommand();
+			} catch (Exception X) {
+				await DisplayAlert("Error", X.ToString(), "OK");
+			}
 			Common.HUD.Dismiss ();
 		}
 

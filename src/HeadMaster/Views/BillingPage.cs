@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xamarin.Forms;
 using HeadMaster.ViewModels;
 using HeadMaster.Models;
@@ -36,9 +37,9 @@ namespace HeadMaster.Views
                 string balance = string.Empty;
                 decimal amount;
                 // A balance that does not parse as a decimal shows as an empty value instead of
-                // raw text; for example "12.5" shows as 12.50 in the current culture's currency
-                // format.
-                if (Decimal.TryParse(ViewModel.CurrentBalance, out amount))
+                // raw text; for example "12.5" (the server's dot) shows as 12.50 in the current
+                // culture's currency format.
+                if (Decimal.TryParse(ViewModel.CurrentBalance, NumberStyles.Number, CultureInfo.InvariantCulture, out amount))
                 {
                     balance = string.Format("{0:C}", amount);
                 }
@@ -49,7 +50,7 @@ namespace HeadMaster.Views
             {
                 string cafeteria = string.Empty;
                 decimal amount;
-                if (Decimal.TryParse(ViewModel.CafeteriaBalance, out amount))
+                if (Decimal.TryParse(ViewModel.CafeteriaBalance, NumberStyles.Number, CultureInfo.InvariantCulture, out amount))
                 {
                     cafeteria = string.Format("{0:C}", amount);
                 }

@@ -49,9 +49,13 @@ namespace HeadMaster.Views
 		{
 			var item = (Student)e.SelectedItem;
 
+			// Only the first student picked is the result; a cleared selection or a second tap
+			// while the picker closes is ignored.
+			if (item == null || TaskCompletion.Task.IsCompleted)
+				return;
+
 			// The modal is dismissed before the result is set, so the awaiting caller resumes with
-			// the picker already closing. SetResult throws if called a second time on the same
-			// source.
+			// the picker already closing.
 			Navigation.PopModalAsync();
 			TaskCompletion.SetResult(item);
 		}

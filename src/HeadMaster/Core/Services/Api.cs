@@ -70,11 +70,11 @@ namespace HeadMaster.Core.Services
 				Status = response.StatusCode
 			};
 
-			// The error body is parsed as ApiError. An empty or non-JSON body can throw here, and
-			// err may be null.
+			// The error body is parsed as ApiError. A non-JSON body can throw here; an empty one
+			// gives no err, and the status's reason phrase is the message.
 			if (rsp.Status != System.Net.HttpStatusCode.OK) {
 				var err = JsonConvert.DeserializeObject<ApiError>(payload);
-				rsp.ErrorMessage = err.Message;
+				rsp.ErrorMessage = err?.Message ?? response.ReasonPhrase;
 			}
 
 			// Runs for error statuses as well, so a non-OK response may still carry a Session
@@ -112,7 +112,7 @@ namespace HeadMaster.Core.Services
 
 			if (getRsp.Status != System.Net.HttpStatusCode.OK) {
 					var err = JsonConvert.DeserializeObject<ApiError>(payload);
-					getRsp.ErrorMessage = err.Message;
+					getRsp.ErrorMessage = err?.Message ?? rsp.ReasonPhrase;
 			}
 
 			getRsp.Data = JsonConvert.DeserializeObject<MobileData>(payload);
@@ -142,7 +142,7 @@ namespace HeadMaster.Core.Services
 
 			if (nonceRsp.Status != System.Net.HttpStatusCode.OK) {
 				var err = JsonConvert.DeserializeObject<ApiError> (payload);
-				nonceRsp.ErrorMessage = err.Message;
+				nonceRsp.ErrorMessage = err?.Message ?? rsp.ReasonPhrase;
 			}
 
 			// The nonce is taken as the raw body with quotes stripped, for example "abc" becomes

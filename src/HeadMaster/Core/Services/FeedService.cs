@@ -150,7 +150,7 @@ namespace HeadMaster.Core.Services
 
 		/// <summary>
 		/// School-wide announcements (ClassID below 1) go to everyone; class announcements (ClassID
-		/// above 0) appear only when one of the selected student's sections is in that class.
+		/// above 0) appear once when one of the selected student's sections is in that class.
 		/// </summary>
 		public IEnumerable<FeedItem> GetFeedAnnouncments ()
 		{
@@ -167,8 +167,8 @@ namespace HeadMaster.Core.Services
 					SubTitle = i.Description,
 					Detail = "",
 				};
-			// An announcement joins once per matching section, so a student with two sections in
-			// the same class gets the announcement twice.
+			// An announcement joins once per matching section; a student with two sections in the
+			// same class gets it once, below.
 			var classAnnouncements = from ff in
 				from i in Data.Announcements
 				join sec in Data.Sections on i.ClassID equals sec.ClassID
@@ -185,7 +185,7 @@ namespace HeadMaster.Core.Services
 				select new HeadMaster.Models.FeedItem {
 					ID = pk.ck.i.AnnouncementID,
 					Kind = "classannouncement",
-					StudentID = pk.ck.i.StudentID,
+					StudentID = pk.stu.StudentID,
 					StudentName = pk.stu.GetDisplayName(),
 					Date = pk.ck.i.PublishedDate,
 					Title = pk.ck.i.Title,
@@ -196,7 +196,7 @@ namespace HeadMaster.Core.Services
 			var items = new List<FeedItem> ();
 
 			items.AddRange (schoolAnnouncements);
-			items.AddRange (classAnnouncements);
+			items.AddRange (classAnnouncements.GroupBy (i => i.ID).Select (g => g.First ()));
 
 			return items;
 		}
