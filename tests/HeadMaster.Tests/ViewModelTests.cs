@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Common;
 using HeadMaster.ViewModels;
 using Phone;
@@ -74,7 +75,7 @@ namespace HeadMaster.Tests
         }
 
         [Fact]
-        public void ListLoadReturnsWhileItsItemsLoad()
+        public async Task ListLoadReturnsWhileItsItemsLoad()
         {
             TestApp.Seed(TestApp.Sample(), 1);
             var list = new SlowList();
@@ -82,7 +83,7 @@ namespace HeadMaster.Tests
             var load = list.ExecuteLoadItemsCommand();
             Assert.False(load.IsCompleted);
             list.Loaded.Set();
-            load.Wait();
+            await load;
             Assert.Equal("1", list.Items.Single().Key);
         }
 
