@@ -189,8 +189,7 @@ namespace HeadMaster
             // and any other status returns false.
             var response = await service.GetDataAsync (this.Session.Token, this.LastUploadedDate);
 
-            var status = (int)response.Status;
-            if (status == 200)
+            if (response.Status == System.Net.HttpStatusCode.OK)
             {
                 // Clearing first also resets _data, so the next read loads the saved response
                 // instead of the old cache.
@@ -199,7 +198,7 @@ namespace HeadMaster
                 return true;
             }
 
-            return (status == 304);
+            return (response.Status == System.Net.HttpStatusCode.NotModified);
         }
 
         public void ClearAll()

@@ -213,10 +213,10 @@ namespace HeadMaster.Views
 			try {
 				if (value) {
 					this.siteNumberVisible = true;
-					instructionLayout.Children.Insert(1, siteNumber);
+					instructionLayout.Children.Insert(siteNumberEntryRowIndex, siteNumber);
 				} else {
 					this.siteNumberVisible = false;
-					instructionLayout.Children.RemoveAt(1);
+					instructionLayout.Children.RemoveAt(siteNumberEntryRowIndex);
 				}
 			} finally {
 				instructionLayout.BatchCommit();
@@ -239,7 +239,7 @@ namespace HeadMaster.Views
 			try
 			{
 				var response = await api.SignInAsync(Username, Password, SiteNumber);
-				if ((int)response.Status != 200) {
+				if (response.Status != System.Net.HttpStatusCode.OK) {
 					if (Device.RuntimePlatform == Device.Android) {
 						await DisplayAlert("Information", response.ErrorMessage, "OK");
 					}else {
@@ -252,7 +252,7 @@ namespace HeadMaster.Views
 					signInButton.IsEnabled = true;
 					// A 409 status asks for a site number, so the field is revealed and focused;
 					// other failures move focus to the password.
-					if ((int)response.Status == 409)
+					if (response.Status == System.Net.HttpStatusCode.Conflict)
 					{
 						SiteNumberVisible = true;
 						siteNumber.Focus();
