@@ -21,8 +21,6 @@ namespace HeadMaster
         {
             Section = new SectionViewModel(sectionID, studentService.SelectedStudentID);
 
-            var utils = Xamarin.Forms.DependencyService.Get<IUtils>();
-
             Title = Section.ClassName;
 
             TableView = new TableView
@@ -82,7 +80,7 @@ namespace HeadMaster
                     var gradeString = string.Empty;
                     if (assignment.Grade != null)
                     {
-                        var gradeText = assignment.Grade.ToString();
+                        var gradeText = assignment.Grade;
                         if (gradeText == "")
                         {
                             gradeString = "";
@@ -117,7 +115,7 @@ namespace HeadMaster
             {
                 ClassId = "cell-detail-header",
                 Height = 80,
-                ImageSource = (ImageSource)imageSource,
+                ImageSource = imageSource,
                 Text = title,
                 TextColor = Color.FromHex(TextColor),
             };

@@ -31,7 +31,7 @@ namespace HeadMaster
 			var versionText = Config.Version;
 			// Any server other than production is shown before the version, so a non-production
 			// build is visible on this page.
-			if (_settings.Server.ToString ().ToLower () != "production") {	
+			if (_settings.Server.ToLower () != "production") {	
 				versionText = _settings.Server + " " + versionText;
 			}
 

@@ -40,15 +40,13 @@ namespace HeadMaster
 				return default(T);
 			}
 
-			var o = JsonConvert.DeserializeObject<T>(text);
-			return o;
+			return JsonConvert.DeserializeObject<T>(text);
 		}
 
 		private static void Save<T>(String key, T value){
 			var filename = String.Format("headmaster_{0}.json", key);
 
-			if (value == 
-				null) {
+			if (value == null) {
 				_textFile.SaveText(filename, string.Empty);
 				return;
 			}

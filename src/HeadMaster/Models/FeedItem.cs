@@ -41,7 +41,7 @@ namespace HeadMaster.Models
 		/// Groups items by calendar day; the format gives text like "Mon - Jan 5, 2015".
 		/// </summary>
 		public string GroupText {
-			get { return ((double)Date).UnixTimeStampToDateTime().ToString("ddd - MMM d, yyyy"); }
+			get { return Date.UnixTimeStampToDateTime().ToString("ddd - MMM d, yyyy"); }
 		}
 
 		static Dictionary<string, string> _iconMap;

@@ -127,7 +127,7 @@ namespace HeadMaster.Views
 			var version = Config.Version;
 			// Non-production builds prefix the version with the server name so the active server
 			// is visible.
-			if (!_settings.Server.ToString().ToLower().Equals("production")) {
+			if (!_settings.Server.ToLower().Equals("production")) {
 				version = _settings.Server + " " + version;
 			}
 
