@@ -28,13 +28,12 @@ namespace HeadMaster.ViewModels
 
 		ListItemViewModel LoadItem(Section s)
 		{
-			var title = string.Empty;
-			title = s.PeriodGrade;
+			var grade = s.PeriodGrade;
 			// Uses the first available of section name, class name and teacher name as the row
 			// title.
-			string subTitle = DependencyService.Get<IUtils>().Coalesce(s.SectionName, s.ClassName, s.TeacherName);
+			string title = DependencyService.Get<IUtils>().Coalesce(s.SectionName, s.ClassName, s.TeacherName);
 			// Key is the section ID as text, matched by GetFeedItem.
-			return new ListItemViewModel() { Key = s.SectionID.ToString(), Title = subTitle, Text = title };
+			return new ListItemViewModel() { Key = s.SectionID.ToString(), Title = title, Text = grade };
 		}
 	}
 }

@@ -123,28 +123,28 @@ namespace HeadMaster.Core.Services
 
 			// Inner joins: a plan whose section or student is missing from the synced data is
 			// dropped silently.
-			return from uniqueLessonPlan in
+			return from planSection in
 				from lp in uniqueLessonPlans
 				join sec in Data.Sections on lp.SectionID equals sec.SectionID
 				select new {
 					lp = lp,
 					sec = sec
 				}
-				join stu in Data.Students on uniqueLessonPlan.sec.StudentID equals stu.StudentID
+				join stu in Data.Students on planSection.sec.StudentID equals stu.StudentID
 				select new {
-					ck = uniqueLessonPlan,
+					planSection = planSection,
 					stu = stu
-				} into pk
-				where pk.ck.sec.StudentID == _studentService.SelectedStudentID
+				} into row
+				where row.planSection.sec.StudentID == _studentService.SelectedStudentID
 				select new HeadMaster.Models.FeedItem {
-					ID = pk.ck.lp.LessonPlanID,
+					ID = row.planSection.lp.LessonPlanID,
 					Kind = "lessonplan",
-					StudentID = pk.ck.sec.StudentID,
-					StudentName = pk.stu.GetDisplayName(),
-					Date = pk.ck.lp.Date,
-					Title = pk.ck.lp.Title,
-					SubTitle = pk.ck.sec.SectionName,
-					Detail = pk.ck.lp.HomeWork,
+					StudentID = row.planSection.sec.StudentID,
+					StudentName = row.stu.GetDisplayName(),
+					Date = row.planSection.lp.Date,
+					Title = row.planSection.lp.Title,
+					SubTitle = row.planSection.sec.SectionName,
+					Detail = row.planSection.lp.HomeWork,
 				};
 		}
 
@@ -169,28 +169,28 @@ namespace HeadMaster.Core.Services
 				};
 			// An announcement joins once per matching section; a student with two sections in the
 			// same class gets it once, below.
-			var classAnnouncements = from ff in
+			var classAnnouncements = from announcementSection in
 				from i in Data.Announcements
 				join sec in Data.Sections on i.ClassID equals sec.ClassID
 				select new {
 					i = i,
 					sec = sec
 				}
-				join stu in Data.Students on ff.sec.StudentID equals stu.StudentID
+				join stu in Data.Students on announcementSection.sec.StudentID equals stu.StudentID
 				select new {
-					ck = ff,
+					announcementSection = announcementSection,
 					stu = stu,
-				} into pk
-				where pk.ck.i.ClassID > 0 && pk.stu.StudentID == _studentService.SelectedStudentID
+				} into row
+				where row.announcementSection.i.ClassID > 0 && row.stu.StudentID == _studentService.SelectedStudentID
 				select new HeadMaster.Models.FeedItem {
-					ID = pk.ck.i.AnnouncementID,
+					ID = row.announcementSection.i.AnnouncementID,
 					Kind = "classannouncement",
-					StudentID = pk.stu.StudentID,
-					StudentName = pk.stu.GetDisplayName(),
-					Date = pk.ck.i.PublishedDate,
-					Title = pk.ck.i.Title,
-					SubTitle = pk.ck.sec.ClassName,
-					Detail = pk.ck.i.Description,
+					StudentID = row.stu.StudentID,
+					StudentName = row.stu.GetDisplayName(),
+					Date = row.announcementSection.i.PublishedDate,
+					Title = row.announcementSection.i.Title,
+					SubTitle = row.announcementSection.sec.ClassName,
+					Detail = row.announcementSection.i.Description,
 				};
 
 			var items = new List<FeedItem> ();
@@ -206,23 +206,23 @@ namespace HeadMaster.Core.Services
 		/// </summary>
 		public IEnumerable<FeedItem> GetFeedAssignments ()
 		{
-			return from i in
+			return from row in
 				from i in Data.Assignments
 				join stu in Data.Students on i.StudentID equals stu.StudentID
 				select new {
 					i = i,
 					stu = stu
 				}
-				where i.i.StudentID == _studentService.SelectedStudentID
+				where row.i.StudentID == _studentService.SelectedStudentID
 				select new HeadMaster.Models.FeedItem {
-					ID = i.i.AssignmentID,
+					ID = row.i.AssignmentID,
 					Kind = "assignment",
-					StudentID = i.i.StudentID,
-					StudentName = i.stu.GetDisplayName(),
-					Date = i.i.DueDate,
-					Title = i.i.AssignmentName,
-					SubTitle = i.i.AssignmentType,
-					Detail = i.i.AssignmentType,
+					StudentID = row.i.StudentID,
+					StudentName = row.stu.GetDisplayName(),
+					Date = row.i.DueDate,
+					Title = row.i.AssignmentName,
+					SubTitle = row.i.AssignmentType,
+					Detail = row.i.AssignmentType,
 				};
 		}
 	}
