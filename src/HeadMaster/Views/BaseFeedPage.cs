@@ -85,13 +85,11 @@ namespace HeadMaster.Views
                 {
                     case HeadMaster.Models.ModelKind.Information:
                         SavedTitle = string.Empty;
-                        SavedTitle = string.Empty;
                         ListView.SelectedItem = null;
                         break;
                     case HeadMaster.Models.ModelKind.Event:
                         SavedTitle = Title;
                         Navigation.PushAsync(new EventPage(item.ID));
-                        SavedTitle = Title;
                         ListView.SelectedItem = null;
                         break;
                     case HeadMaster.Models.ModelKind.LessonPlan:
